@@ -20,11 +20,7 @@ using Xamarin.Facebook.Share.Widget;
 using Org.Json;
 using Java.Security;
 using System.Linq;
-using Javax.Crypto;
-using Javax.Crypto.Spec;
 using System.Text;
-using Java.Sql;
-using Java.Net;
 using System.Collections.Generic;
 using static Android.Preferences.PreferenceManager;
 using Android.Graphics;
@@ -78,7 +74,7 @@ namespace ValreVia
 		{
 			try
 			{
-				var webview = FindViewById<WebView>(Resource.Id.webview);
+				var webview = FindViewById<WebView>(Resource.Id.webView);
 				// When the WebView has no history or cannot be found, the default back behaviour
 				// runs.
 				if (webview.CanGoBack())
@@ -152,7 +148,7 @@ namespace ValreVia
 			prefs = GetDefaultSharedPreferences(this);
 
 			SetContentView(Resource.Layout.Main);
-			var webView = FindViewById<WebView>(Resource.Id.webview);
+			var webView = FindViewById<WebView>(Resource.Id.webView);
 			this.webView = webView;
 
 
@@ -722,7 +718,7 @@ namespace ValreVia
 					{
 						var wc = new System.Net.WebClient();
 						wc.Encoding = System.Text.Encoding.UTF8;
-						wc.UploadString(new Uri("https://portal-server.example/Server/Push/RegistrarTokenPush.ashx"), "{\"mobile_id\":\"" + mobileId + "\",\"token\":\"" + FirebaseInstanceId.Instance.Token + "\",\"codename\":\"" + "qrteste".ToLower() + "\"}");
+						wc.UploadString(new Uri(MainActivity.PROTOCOLO + "://" + MainActivity.SERVIDOR + "/Server/Push/RegistrarTokenPush.ashx"), "{\"mobile_id\":\"" + mobileId + "\",\"token\":\"" + FirebaseInstanceId.Instance.Token + "\",\"codename\":\"" + "qrteste".ToLower() + "\"}");
 					}
 					catch (Exception) { }
 
@@ -756,7 +752,7 @@ namespace ValreVia
 				wc.Encoding = System.Text.Encoding.UTF8;
 				// The JSON is built by concatenation, so mobileId and the token must not contain
 				// quotes or backslashes.
-				wc.UploadString(new Uri("https://portal-server.example/Server/Push/RegistrarTokenPush.ashx"), "{\"mobile_id\":\"" + mobileId + "\",\"token\":\"" + FirebaseInstanceId.Instance.Token + "\",\"codename\":\"" + "qrteste".ToLower() + "\"}");
+				wc.UploadString(new Uri(MainActivity.PROTOCOLO + "://" + MainActivity.SERVIDOR + "/Server/Push/RegistrarTokenPush.ashx"), "{\"mobile_id\":\"" + mobileId + "\",\"token\":\"" + FirebaseInstanceId.Instance.Token + "\",\"codename\":\"" + "qrteste".ToLower() + "\"}");
 			}
 			catch (Exception) { }
 		}

@@ -11,11 +11,8 @@ using Android.Net;
 using Android.Content.PM;
 using Java.Security;
 using Xamarin.Facebook;
-using Xamarin.Facebook.Login.Widget;
 using Android.Graphics;
-using Android.Text;
 using ValreVia;
-using Android.Provider;
 using Xamarin.Facebook.Login;
 using Java.Lang;
 
@@ -33,7 +30,7 @@ namespace ValreVia
             // When the Facebook dialog return page closes, reload the portal index with the
             // codename as its id.
             if (url.StartsWith("https://www.facebook.com/dialog/return/close?#_=_"))
-                view.LoadUrl(string.Format(MainActivity.PROTOCOLO + "://" + MainActivity.SERVIDOR + ".azurewebsites.net/index.html?id={0}%2F", Config.valnedex_codename));
+                view.LoadUrl(string.Format(MainActivity.PROTOCOLO + "://" + MainActivity.SERVIDOR + "/index.html?id={0}%2F", Config.valnedex_codename));
             // Reaching the portal's login route also signs out of the native Facebook session; any
             // failure there is ignored.
             if (url.EndsWith("#/Login"))

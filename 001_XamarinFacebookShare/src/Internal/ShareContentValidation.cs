@@ -140,6 +140,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_SharePhoto_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$ApiValidator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.SharePhoto']]"
+			[Register ("validate", "(Lcom/facebook/share/model/SharePhoto;)V", "GetValidate_Lcom_facebook_share_model_SharePhoto_Handler")]
+			public override unsafe void Validate (global::Xamarin.Facebook.Share.Model.SharePhoto p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_SharePhoto_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_SharePhoto_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/SharePhoto;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_SharePhoto_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/SharePhoto;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']"
@@ -244,6 +263,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareLinkContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareLinkContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareLinkContent;)V", "GetValidate_Lcom_facebook_share_model_ShareLinkContent_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareLinkContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareLinkContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareLinkContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareLinkContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareLinkContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareLinkContent;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareOpenGraphAction_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_ShareOpenGraphAction_Handler ()
@@ -260,6 +298,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareOpenGraphAction_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareOpenGraphAction']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareOpenGraphAction;)V", "GetValidate_Lcom_facebook_share_model_ShareOpenGraphAction_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareOpenGraphAction p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareOpenGraphAction_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareOpenGraphAction_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareOpenGraphAction;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareOpenGraphAction_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareOpenGraphAction;)V"), __args);
+				} finally {
+				}
+			}
 
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareOpenGraphContent_;
 #pragma warning disable 0169
@@ -278,6 +335,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareOpenGraphContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareOpenGraphContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareOpenGraphContent;)V", "GetValidate_Lcom_facebook_share_model_ShareOpenGraphContent_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareOpenGraphContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareOpenGraphContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareOpenGraphContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareOpenGraphContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareOpenGraphContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareOpenGraphContent;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareOpenGraphObject_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_ShareOpenGraphObject_Handler ()
@@ -294,6 +370,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareOpenGraphObject_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareOpenGraphObject']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareOpenGraphObject;)V", "GetValidate_Lcom_facebook_share_model_ShareOpenGraphObject_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareOpenGraphObject p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareOpenGraphObject_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareOpenGraphObject_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareOpenGraphObject;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareOpenGraphObject_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareOpenGraphObject;)V"), __args);
+				} finally {
+				}
+			}
 
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_Z;
 #pragma warning disable 0169
@@ -316,6 +411,26 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_Z;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=2 and parameter[1][@type='com.facebook.share.model.ShareOpenGraphValueContainer'] and parameter[2][@type='boolean']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareOpenGraphValueContainer;Z)V", "GetValidate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_ZHandler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareOpenGraphValueContainer p0, bool p1)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_Z == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_Z = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareOpenGraphValueContainer;Z)V");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareOpenGraphValueContainer_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareOpenGraphValueContainer;Z)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_SharePhoto_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_SharePhoto_Handler ()
@@ -337,6 +452,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_SharePhoto_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.SharePhoto']]"
+			[Register ("validate", "(Lcom/facebook/share/model/SharePhoto;)V", "GetValidate_Lcom_facebook_share_model_SharePhoto_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.SharePhoto p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_SharePhoto_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_SharePhoto_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/SharePhoto;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_SharePhoto_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/SharePhoto;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_SharePhotoContent_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_SharePhotoContent_Handler ()
@@ -353,6 +487,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_SharePhotoContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.SharePhotoContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/SharePhotoContent;)V", "GetValidate_Lcom_facebook_share_model_SharePhotoContent_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.SharePhotoContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_SharePhotoContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_SharePhotoContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/SharePhotoContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_SharePhotoContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/SharePhotoContent;)V"), __args);
+				} finally {
+				}
+			}
 
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareVideo_;
 #pragma warning disable 0169
@@ -371,6 +524,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareVideo_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareVideo']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareVideo;)V", "GetValidate_Lcom_facebook_share_model_ShareVideo_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareVideo p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareVideo_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareVideo_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareVideo;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareVideo_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareVideo;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareVideoContent_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_ShareVideoContent_Handler ()
@@ -387,6 +559,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareVideoContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$Validator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareVideoContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareVideoContent;)V", "GetValidate_Lcom_facebook_share_model_ShareVideoContent_Handler")]
+			public virtual unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareVideoContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareVideoContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareVideoContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareVideoContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareVideoContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareVideoContent;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$WebShareValidator']"
@@ -435,6 +626,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_SharePhoto_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$WebShareValidator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.SharePhoto']]"
+			[Register ("validate", "(Lcom/facebook/share/model/SharePhoto;)V", "GetValidate_Lcom_facebook_share_model_SharePhoto_Handler")]
+			public override unsafe void Validate (global::Xamarin.Facebook.Share.Model.SharePhoto p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_SharePhoto_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_SharePhoto_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/SharePhoto;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_SharePhoto_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/SharePhoto;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_SharePhotoContent_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_SharePhotoContent_Handler ()
@@ -452,6 +662,25 @@ namespace Xamarin.Facebook.Share.Internal {
 			}
 #pragma warning restore 0169
 
+			static IntPtr id_validate_Lcom_facebook_share_model_SharePhotoContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$WebShareValidator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.SharePhotoContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/SharePhotoContent;)V", "GetValidate_Lcom_facebook_share_model_SharePhotoContent_Handler")]
+			public override unsafe void Validate (global::Xamarin.Facebook.Share.Model.SharePhotoContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_SharePhotoContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_SharePhotoContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/SharePhotoContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_SharePhotoContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/SharePhotoContent;)V"), __args);
+				} finally {
+				}
+			}
+
 			static Delegate cb_validate_Lcom_facebook_share_model_ShareVideoContent_;
 #pragma warning disable 0169
 			static Delegate GetValidate_Lcom_facebook_share_model_ShareVideoContent_Handler ()
@@ -468,6 +697,25 @@ namespace Xamarin.Facebook.Share.Internal {
 				__this.Validate (p0);
 			}
 #pragma warning restore 0169
+
+			static IntPtr id_validate_Lcom_facebook_share_model_ShareVideoContent_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.share.internal']/class[@name='ShareContentValidation$WebShareValidator']/method[@name='validate' and count(parameter)=1 and parameter[1][@type='com.facebook.share.model.ShareVideoContent']]"
+			[Register ("validate", "(Lcom/facebook/share/model/ShareVideoContent;)V", "GetValidate_Lcom_facebook_share_model_ShareVideoContent_Handler")]
+			public override unsafe void Validate (global::Xamarin.Facebook.Share.Model.ShareVideoContent p0)
+			{
+				if (id_validate_Lcom_facebook_share_model_ShareVideoContent_ == IntPtr.Zero)
+					id_validate_Lcom_facebook_share_model_ShareVideoContent_ = JNIEnv.GetMethodID (class_ref, "validate", "(Lcom/facebook/share/model/ShareVideoContent;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_validate_Lcom_facebook_share_model_ShareVideoContent_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "validate", "(Lcom/facebook/share/model/ShareVideoContent;)V"), __args);
+				} finally {
+				}
+			}
 		}
 	}
 }
