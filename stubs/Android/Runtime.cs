@@ -132,8 +132,8 @@ namespace Android.Runtime
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue [] constructorParameters)
 		{
 			for (var t = type; t != null; t = t.BaseType) {
-				if (Registered (t) is RegisterAttribute r && JavaClass (r.Name) != null) {
-					var kls = FindClass (r.Name);
+				if (Registered (t) is RegisterAttribute r && JavaClass (r.Name) is Type java) {
+					var kls = Intern (java);
 					return StartCreateInstance (kls, GetMethodID (kls, "<init>", jniCtorSignature), constructorParameters);
 				}
 			}
