@@ -82,6 +82,7 @@ namespace Tests
 		{
 			Assert.Equal("started intent: android.intent.action.VIEW tel:+5511999999999\n", Run("open tel:+5511999999999"));
 			Assert.Equal("started intent: android.intent.action.VIEW mailto:a@example.org\n", Run("open mailto:a@example.org"));
+			Assert.Equal("", Run("open whatsapp://send?text=Ol%C3%A1"));
 			Run("open HTTP://example.org/x");
 			Assert.Equal("HTTP://example.org/x", WebView.Url);
 		}
@@ -183,8 +184,8 @@ namespace Tests
 			Assert.Equal("notification 0: Pedido: Saiu para entrega\n", Run("push title=Pedido \"text=Saiu para entrega\" link=pedidos/42 feedback=1"));
 			Assert.Equal("", Run("push text=x"));
 			Assert.NotSame(portal, await Task.WhenAny(portal, Task.Delay(300)));
-			Run("tap");
-			Assert.Equal("http://" + MainActivity.SERVIDOR + "/index.html?id=qrteste%2F#/pedidos/42", WebView.Url);
+			Run("push title=Pedido text=Entregue link=pedidos/43", "tap");
+			Assert.Equal("http://" + MainActivity.SERVIDOR + "/index.html?id=qrteste%2F#/pedidos/43", WebView.Url);
 			Run("push feedback=1");
 			Assert.Equal(Registration, await portal.WaitAsync(TimeSpan.FromSeconds(10)));
 		}

@@ -405,7 +405,7 @@ namespace ValreVia
 				}
 				catch (Exception)
 				{
-
+					Alert("Facebook Login", "Não é possível fazer login pelo facebook no momento:OnCompleted", false, null);
 				}
 			}
 		}
@@ -423,9 +423,8 @@ namespace ValreVia
 			try
 			{
 				var str = "window['loginFbTmp'] = { email: '" + EscapeJs(email) + "', fbid: '" + EscapeJs(id) + "',fbname:'" + EscapeJs(name) + "',fbgender:'" + EscapeJs(gender) + "' };";
-				// This removes every occurrence of the text null from the whole script, including
-				// any inside the escaped values.
-				str = str.Replace("null", "");
+				// A value that is just the text null becomes empty; null inside a value stays.
+				str = str.Replace("'null'", "''");
 				valnedexWebViewClient.strFbLoginTemp = str;
 				instance.webView.EvaluateJavascript(str, null);
 				// The hash is changed only after loginFbTmp is assigned, so the page can read the
@@ -519,7 +518,7 @@ namespace ValreVia
 				else
 				{
 					// We need to get new permissions, then complete the action when we get called back.
-					LoginManager.Instance.LogInWithReadPermissions(this, PERMISSIONS);
+					LoginManager.Instance.LogInWithPublishPermissions(this, PUBLISH_PERMISSIONS);
 					return;
 				}
 			}
@@ -688,9 +687,9 @@ namespace ValreVia
 					Bundle b = new Bundle();
 					b.PutString("link", keys.link);
 					intent.PutExtras(b);
-					// Request code 0 with OneShot means the intent fires once. The link extra
-					// makes the activity open that page.
-					var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+					// Request code 0 with OneShot means the intent fires once; UpdateCurrent gives an
+					// unused one this message's link, which makes the activity open that page.
+					var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 					var notificationBuilder = new Notification.Builder(this)
 						.SetSmallIcon(Resource.Drawable.ic_launcher)
 						.SetContentTitle(keys.title)

@@ -40,7 +40,8 @@ namespace ValreVia
             { _Length = ToastLength.Short; }
             if (_ToastLength.ToLower().Trim() == "long")
             { _Length = ToastLength.Long; }
-            Android.Widget.Toast.MakeText(this.context, _Msg, _Length).Show();
+            // Bridge calls arrive off the UI thread, where a toast can't be made.
+            ((Activity)this.context).RunOnUiThread(() => Android.Widget.Toast.MakeText(this.context, _Msg, _Length).Show());
         }
         [JavascriptInterface]
         [Export]
@@ -66,9 +67,10 @@ namespace ValreVia
         [Export]
         public void vjs_clearCache()
         {
-            // Does nothing until Webview is assigned; true also removes disk-cached files.
+            // Does nothing until Webview is assigned; true also removes disk-cached files. WebView
+            // methods must run on the UI thread.
             if (Webview != null)
-                Webview.ClearCache(true);
+                ((Activity)this.context).RunOnUiThread(() => Webview.ClearCache(true));
         }
 
     }

@@ -57,7 +57,8 @@ namespace ValreVia
             else if (!URLUtil.IsNetworkUrl(url))
             {
                 Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
-                MainActivity.instance.StartActivity(intent);
+                try { MainActivity.instance.StartActivity(intent); }
+                catch (ActivityNotFoundException) { }
             }
             else
                 return false;

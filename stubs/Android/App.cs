@@ -70,6 +70,14 @@ namespace Android.App
 
 		public void PerformPause () => OnPause ();
 
+		public void RunOnUiThread (Action action)
+		{
+			if (Looper.OnMainThread)
+				action ();
+			else
+				Looper.Post (action);
+		}
+
 		public void PerformResume () => OnResume ();
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
@@ -127,17 +135,34 @@ namespace Android.App
 	}
 
 	[Flags]
-	public enum PendingIntentFlags { OneShot = 1073741824 }
+	public enum PendingIntentFlags { UpdateCurrent = 134217728, OneShot = 1073741824 }
 
 	public class PendingIntent : Java.Lang.Object
 	{
+		// Pending intents not yet used up, by request code and the intent's action, data and component (extras aside).
+		static readonly Dictionary<(int, string, string, Type), PendingIntent> active = new Dictionary<(int, string, string, Type), PendingIntent> ();
+		(int, string, string, Type) key;
 		Context context;
 		Intent intent;
+		bool oneShot;
 
+		// As on Android, an active pending intent that matches is reused as it is, unless UpdateCurrent gives it the new extras.
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags)
-			=> new PendingIntent { context = context, intent = intent };
+		{
+			var key = (requestCode, intent.Action, intent.Data?.ToString (), intent.Component);
+			if (!active.TryGetValue (key, out var pending))
+				active [key] = pending = new PendingIntent { key = key, context = context, intent = intent, oneShot = flags.HasFlag (PendingIntentFlags.OneShot) };
+			else if (flags.HasFlag (PendingIntentFlags.UpdateCurrent))
+				pending.intent = intent;
+			return pending;
+		}
 
-		public void Send () => context.StartActivity (intent);
+		public void Send ()
+		{
+			if (oneShot)
+				active.Remove (key);
+			context.StartActivity (intent);
+		}
 	}
 
 	[Flags]
@@ -228,13 +253,23 @@ namespace Android.Content
 		public Java.Lang.Object GetSystemService (string name)
 			=> name == LocationService ? Locations.LocationManager.Instance : name == WifiService ? new Net.Wifi.WifiManager () : null;
 
+		// The URI schemes that the phone's apps view.
+		public static List<string> Schemes { get; } = new List<string> { "http", "https", "tel", "mailto", "geo", "sms" };
+
 		public void StartActivity (Intent intent)
 		{
 			if (intent.Component != null)
 				Activity.Launch (intent);
+			else if (intent.Data != null && !Schemes.Contains (intent.Data.ToString ().Split (':') [0]))
+				throw new ActivityNotFoundException ("No Activity found to handle " + intent);
 			else
 				Console.WriteLine ("started intent: " + intent);
 		}
+	}
+
+	public class ActivityNotFoundException : Exception
+	{
+		public ActivityNotFoundException (string message) : base (message) { }
 	}
 
 	public class Intent : Java.Lang.Object

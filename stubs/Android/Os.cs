@@ -33,6 +33,9 @@ namespace Android.OS
 	{
 		static readonly Queue<Action> messages = new Queue<Action> ();
 
+		// Only the main thread has a Looper; the WebView's JavaBridge thread has none.
+		internal static bool OnMainThread => System.Threading.Thread.CurrentThread.Name != "JavaBridge";
+
 		public static void Post (Action message) => messages.Enqueue (message);
 
 		public static void Loop ()

@@ -60,6 +60,7 @@ namespace Android.Webkit
 
 		public void LoadUrl (string url)
 		{
+			CheckThread ();
 			if (url.StartsWith ("javascript:")) {
 				EvaluateJavascript (url.Substring ("javascript:".Length), null);
 				return;
@@ -75,7 +76,17 @@ namespace Android.Webkit
 			Looper.Post (() => client.OnPageFinished (this, url));
 		}
 
-		public void EvaluateJavascript (string script, IValueCallback resultCallback) => Console.WriteLine ("script: " + script);
+		public void EvaluateJavascript (string script, IValueCallback resultCallback)
+		{
+			CheckThread ();
+			Console.WriteLine ("script: " + script);
+		}
+
+		static void CheckThread ()
+		{
+			if (!Looper.OnMainThread)
+				throw new InvalidOperationException ("A WebView method was called on thread 'JavaBridge'. All WebView methods must be called on the same thread.");
+		}
 
 		public bool CanGoBack () => history.Count > 1;
 
@@ -85,7 +96,11 @@ namespace Android.Webkit
 			Show ();
 		}
 
-		public void ClearCache (bool includeDiskFiles) => Console.WriteLine ("webview: cache cleared");
+		public void ClearCache (bool includeDiskFiles)
+		{
+			CheckThread ();
+			Console.WriteLine ("webview: cache cleared");
+		}
 
 		// The page navigates to a URL: the client may take it, else the WebView loads it.
 		public void Navigate (string url)
@@ -94,11 +109,19 @@ namespace Android.Webkit
 				LoadUrl (url);
 		}
 
-		// The page's script calls window.<interfaceName>.<method> (args).
+		// The page's script calls window.<interfaceName>.<method> (args), which runs on the JavaBridge thread.
 		public object CallFromPage (string interfaceName, string method, params string [] args)
 		{
 			var target = interfaces [interfaceName];
-			return target.GetType ().GetMethods ().First (m => m.Name == method && m.GetCustomAttribute<JavascriptInterfaceAttribute> () != null && m.GetParameters ().Length == args.Length).Invoke (target, args);
+			var member = target.GetType ().GetMethods ().First (m => m.Name == method && m.GetCustomAttribute<JavascriptInterfaceAttribute> () != null && m.GetParameters ().Length == args.Length);
+			object result = null;
+			Exception error = null;
+			var bridge = new System.Threading.Thread (() => {
+				try { result = member.Invoke (target, BindingFlags.DoNotWrapExceptions, null, args, null); } catch (Exception e) { error = e; }
+			}) { Name = "JavaBridge" };
+			bridge.Start ();
+			bridge.Join ();
+			return error == null ? result : throw error;
 		}
 	}
 }
@@ -112,7 +135,8 @@ namespace Android.Widget
 		string text;
 		ToastLength duration;
 
-		public static Toast MakeText (Android.Content.Context context, string text, ToastLength duration) => new Toast { text = text, duration = duration };
+		public static Toast MakeText (Android.Content.Context context, string text, ToastLength duration)
+			=> Android.OS.Looper.OnMainThread ? new Toast { text = text, duration = duration } : throw new InvalidOperationException ("Can't toast on a thread that has not called Looper.prepare()");
 
 		public void Show () => Console.WriteLine ("toast (" + duration + "): " + text);
 	}

@@ -143,6 +143,8 @@ namespace Xamarin.Facebook.Login
 			activity.StartActivityForResult (new Intent ("com.facebook.LOGIN").PutExtras (extras), RequestCode);
 		}
 
+		public void LogInWithPublishPermissions (Activity activity, ICollection<string> permissions) => LogInWithReadPermissions (activity, permissions);
+
 		public void LogOut ()
 		{
 			AccessToken.CurrentAccessToken = null;
