@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-	// The share binding (001) on the JNI stand-in, used as a caller would.
+	// The share binding on the JNI stand-in, used as a caller would.
 	public class BindingTests
 	{
 		static T Validator<T>(string name) where T : class, IJavaObject
