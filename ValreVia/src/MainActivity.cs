@@ -374,16 +374,16 @@ namespace ValreVia
 				Alert("Login Cancelado", "O Login foi cancelado pelo usuário", false, null);
 			}
 
-			public void OnError(FacebookException p0)
+			public void OnError(FacebookException error)
 			{
-				Alert("Login Erro", p0.Message.ToString(), false, null);
+				Alert("Login Erro", error.Message.ToString(), false, null);
 			}
 
-			public void OnSuccess(Java.Lang.Object p0)
+			public void OnSuccess(Java.Lang.Object result)
 			{
 				try
 				{
-					GraphRequest graphRequest = GraphRequest.NewMeRequest(((LoginResult)p0).AccessToken, new GraphRequestCallBack());
+					GraphRequest graphRequest = GraphRequest.NewMeRequest(((LoginResult)result).AccessToken, new GraphRequestCallBack());
 					Bundle parameters = new Bundle();
 					parameters.PutString("fields", "id,name,email,gender");
 					graphRequest.Parameters = parameters;
